@@ -96,7 +96,7 @@ namespace MynaTool
         private void ErrorForm_Load(object sender, EventArgs e)
         {
             {
-                if (this.MessageTitle.Length > 0)
+                if (this.WindowTitle.Length > 0)
                 {
                     lblMsgTitle.Text = this.WindowTitle;
                 }

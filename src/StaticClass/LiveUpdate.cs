@@ -85,7 +85,7 @@ namespace StaticClass
 
       ProcessStartInfo NyPsi = new ProcessStartInfo()
       {
-        FileName = UpdateDIR + "\\" + UpdateProgram,
+        FileName = Path.GetFullPath((UpdateDIR + "\\" + UpdateProgram).Replace('\\', Path.DirectorySeparatorChar)),
         Arguments = BaseDIR,
         UseShellExecute = false,
         WorkingDirectory = UpdateDIR
