@@ -16,13 +16,11 @@ namespace System.Data.OleDb
   {
     public string Provider
     {
-      get { return this["Provider"].ToString(); }
       set { this["Provider"] = value; }
     }
 
     public string DataSource
     {
-      get { return this["Data Source"].ToString(); }
       set { this["Data Source"] = value; }
     }
   }
@@ -49,7 +47,7 @@ namespace System.Data.OleDb
   {
     public OleDbParameter(string name, object value) { Value = value; }
 
-    public object Value { get; set; }
+    public object Value { get; }
   }
 
   public class OleDbCommand

@@ -127,11 +127,18 @@ namespace PortalServer
                 {
                     JsonNode set = Find(data["application_sets"], "temporary_reference_number", number);
                     bool finished = set["finished"].GetValue<bool>();
-                    return Reply(path, key, new JsonObject
+                    JsonObject reply = Reply(path, key, new JsonObject
                     {
                         ["reference_number"] = finished ? Text(set, "reference_number") : "",
                         ["finished"] = finished
                     }, ("errors", set["errors"]), ("unity_input_errors", set["unity_input_errors"]), ("unity_attachment_errors", set["unity_attachment_errors"]));
+                    // エラーのある申請は、その申請のメタデータで答える
+                    if (set["metadata"] != null)
+                    {
+                        reply["metadata"] = set["metadata"].DeepClone();
+                        reply["metadata"]["access_key"] = key;
+                    }
+                    return reply;
                 }
                 case "GET applications":
                 {

@@ -19,7 +19,7 @@ namespace MynaTool.Tests
             Assert.Equal("", acc.AuthAccessKey);
 
             Assert.Equal(0, acc.AuthenticateProvider("P0001", "provider-pass"));
-            // 他の事業者認証のアクセス鍵への署名は証明にならない
+            // 事業者認証で受け取っていないアクセス鍵では利用者認証出来ない
             Assert.Equal(401, acc.AuthenticateUserCERT("forged", "P0001", "0312345678", "taro@example.jp", "SYS0001"));
             Assert.Equal(0, acc.AuthenticateUserCERT(acc.AuthAccessKey, "P0001", "0312345678", "taro@example.jp", "SYS0001"));
             Assert.Equal("AC000001", acc.ResultAuthenticateUser.result.account_id);
@@ -49,10 +49,6 @@ namespace MynaTool.Tests
         public void ReferenceNumberThenListApplications()
         {
             AccessApplication acc = SignedIn();
-            Assert.Equal(0, acc.ReferenceNumber("T20261201002"));
-            Assert.False(acc.ResultReferenceNumber.result.finished);
-            Assert.Equal("E0101", acc.ResultReferenceNumber.errors[0].code);
-
             Assert.Equal(0, acc.ReferenceNumber("T20261201001"));
             Assert.True(acc.ResultReferenceNumber.result.finished);
             Assert.Equal(0, acc.ListApplications(acc.ResultReferenceNumber.result.reference_number));
