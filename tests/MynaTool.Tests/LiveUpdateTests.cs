@@ -12,13 +12,12 @@ namespace MynaTool.Tests
         [Fact]
         public void ExistsAndExecute_CopyThePackageIntoTheToolFolder()
         {
-            string testDir = Path.GetDirectoryName(typeof(LiveUpdateTests).Assembly.Location);
             string work = Path.Combine(Path.GetTempPath(), "MynaToolUpdate" + Guid.NewGuid().ToString("N"));
             string package = Path.Combine(work, "package");
             // 更新されるのは実行ファイルのフォルダ（テストではテストランナーのフォルダ）
             string updated = Path.Combine(Application.StartupPath, "MynaToolUpdateTest" + Guid.NewGuid().ToString("N") + ".txt");
             Directory.CreateDirectory(package);
-            File.Copy(Path.Combine(testDir, "ToolUpdater.exe"), Path.Combine(package, "ToolUpdater.exe"));
+            File.Copy(Path.Combine(TestBase.TestDir, "ToolUpdater.exe"), Path.Combine(package, "ToolUpdater.exe"));
             File.WriteAllText(Path.Combine(package, Path.GetFileName(updated)), "1.1.0");
 
             int port = TestBase.FreePort();

@@ -15,7 +15,7 @@ namespace MynaTool.Tests
     /// </summary>
     public abstract class TestBase : IDisposable
     {
-        protected static readonly string TestDir = Path.GetDirectoryName(typeof(TestBase).Assembly.Location);
+        internal static readonly string TestDir = Path.GetDirectoryName(typeof(TestBase).Assembly.Location);
         protected readonly string WorkDir = Path.Combine(Path.GetTempPath(), "MynaToolTest" + Guid.NewGuid().ToString("N"));
         protected readonly string PortalUrl;
         private readonly PortalServer.Server portal;
