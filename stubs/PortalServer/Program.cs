@@ -1,7 +1,7 @@
 // Stand-in for the MynaPortal API server, which cannot be had here. It answers the calls of the
 // tool's API client (src/MynaAPI/AccessApplication.cs) on 127.0.0.1 from a JSON data file
-// (portal.json beside this file) and keeps the changes that sign-ins, certificate updates and
-// withdrawals make in memory while it runs.
+// (portal.json beside this file) and keeps the changes that sign-ins, certificate updates,
+// withdrawals and read messages make in memory while it runs.
 //   mono PortalServer.exe PORT DATAFILE
 using System;
 using System.Collections.Generic;
@@ -158,7 +158,19 @@ namespace PortalServer
                     });
                 }
                 case "GET messages":
-                    return Reply(path, key, Lookup("messages", number).DeepClone());
+                {
+                    JsonNode message = Lookup("messages", number).DeepClone();
+                    // 読まれたメッセージは、以後 新着 ではない
+                    foreach (JsonNode item in data["application_sets"].AsArray().SelectMany(s => s["procedures"].AsArray())
+                                                  .SelectMany(p => p["_embedded"]?["messages"]?.AsArray() ?? new JsonArray()))
+                    {
+                        if (Text(item, "message_id") == number)
+                        {
+                            item["new_arrivals"] = false;
+                        }
+                    }
+                    return Reply(path, key, message);
+                }
                 case "GET documents":
                 {
                     JsonArray files = Lookup("documents", number).AsArray();
