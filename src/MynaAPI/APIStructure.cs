@@ -263,10 +263,10 @@ namespace MynaAPI
         public ResultCountInfo resultset { get; set; }
         public LinkInfo _links { get; set; }
         /// <summary>
-        /// At this level the embedded messages sit beside resultset. There is no single result
-        /// object.
+        /// At this level the embedded messages sit beside resultset and the results array.
         /// </summary>
         public ListApplicationSetsEmbedded _embedded { get; set; }
+        public ListApplicationSetsResult[] results { get; set; }
 
     }
 

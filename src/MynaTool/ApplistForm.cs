@@ -827,8 +827,8 @@ namespace MynaTool
                 msg.MessageBoxButtons = MessageBoxButtons.YesNo;
                 msg.MessageBoxDefaultButton = MessageBoxDefaultButton.Button2;
                 msg.ShowDialog();
-                // Only No aborts. Any other dialog result goes on to send the withdrawal.
-                if (msg.DialogResult == DialogResult.No)
+                // Only Yes goes on to send the withdrawal. No or the close button aborts.
+                if (msg.DialogResult != DialogResult.Yes)
                 {
                     return;
                 }
@@ -1002,11 +1002,13 @@ namespace MynaTool
                     return;
                 }
                 // ファイル ストリームを作成し、指定したバイト配列を書き込む
-                System.IO.FileStream fs = new System.IO.FileStream(saveFileName, System.IO.FileMode.Create, System.IO.FileAccess.Write);
-                fs.Write(bytBlob, 0, bytBlob.Length);
+                using (System.IO.FileStream fs = new System.IO.FileStream(saveFileName, System.IO.FileMode.Create, System.IO.FileAccess.Write))
+                {
+                    fs.Write(bytBlob, 0, bytBlob.Length);
 
-                // ファイルを閉じる
-                fs.Close();
+                    // ファイルを閉じる
+                    fs.Close();
+                }
             }
             MessageBox.Show("公文書をダウンロードしました", "正常終了", MessageBoxButtons.OK, MessageBoxIcon.None);
 

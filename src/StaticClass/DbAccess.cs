@@ -30,7 +30,7 @@ namespace StaticClass
       }
       catch (Exception ex)
       {
-        return null;
+        throw;
       }
     }
 

@@ -47,21 +47,21 @@ namespace StaticClass
       }
 
       WebRequest webReq = WebRequest.Create(DownloadURL);
-      var webRes = (HttpWebResponse)webReq.GetResponse();
-      Stream webStream = webRes.GetResponseStream();
-
-      var newFile = new FileStream(LiveUpdateDIR + DownloadFileName, FileMode.Create, FileAccess.Write);
-
-      byte[] downLoadBuffer = new byte[1024];
-      while (true)
+      using (var webRes = (HttpWebResponse)webReq.GetResponse())
+      using (Stream webStream = webRes.GetResponseStream())
+      using (var newFile = new FileStream(LiveUpdateDIR + DownloadFileName, FileMode.Create, FileAccess.Write))
       {
-        int size = webStream.Read(downLoadBuffer, 0, downLoadBuffer.Length);
-        if (size == 0) break;
-        newFile.Write(downLoadBuffer, 0, size);
-      }
+        byte[] downLoadBuffer = new byte[1024];
+        while (true)
+        {
+          int size = webStream.Read(downLoadBuffer, 0, downLoadBuffer.Length);
+          if (size == 0) break;
+          newFile.Write(downLoadBuffer, 0, size);
+        }
 
-      newFile.Close();
-      webStream.Close();
+        newFile.Close();
+        webStream.Close();
+      }
 
       ZipFile.ExtractToDirectory(LiveUpdateDIR + DownloadFileName, UpdateDIR, Encoding.GetEncoding("shift_jis"));
 
@@ -120,18 +120,23 @@ namespace StaticClass
         byte[] data = Encoding.ASCII.GetBytes(reqstr);
 
 
-        Stream stReq = webReq.GetRequestStream();
-        stReq.Write(data, 0, data.Length);
-        stReq.Close();
+        using (Stream stReq = webReq.GetRequestStream())
+        {
+          stReq.Write(data, 0, data.Length);
+          stReq.Close();
+        }
 
         // 受信//////////////////////////////////////////
-        var webRes = webReq.GetResponse();
-        var streamRes = webRes.GetResponseStream();
+        string strResult;
+        using (var webRes = webReq.GetResponse())
+        {
+          var streamRes = webRes.GetResponseStream();
 
-        // 受信データを読み込む
-        StreamReader srRes = new StreamReader(streamRes, Encoding.UTF8);
-        string strResult = srRes.ReadToEnd();
-        srRes.Close();
+          // 受信データを読み込む
+          StreamReader srRes = new StreamReader(streamRes, Encoding.UTF8);
+          strResult = srRes.ReadToEnd();
+          srRes.Close();
+        }
 
         var jso = new JsonSerializerOptions();
         jso.Converters.Add(new JsonStringEnumConverter());

@@ -211,30 +211,31 @@ namespace StaticClass
     public static string ShowOpenFileDialog(string TitileFile, string FilterString = "", string DefaultFile = "")
     {
       // OpenFileDialogを開く
-      OpenFileDialog ofDialog = new OpenFileDialog();
-
-      ofDialog.FileName = DefaultFile;
-
-      // 最初のフォルダを指定する
-      // 指定しない（空白）の時は、現在のディレクトリが表示される
-      ofDialog.InitialDirectory = "";
-
-      // 絞り込み条件ボタンを指定する
-      ofDialog.Filter = FilterString;
-
-      // タイトルを設定する
-      ofDialog.Title = "「" + TitileFile + "」のファイルを選択してください";
-
-      // ダイアログを閉じる前に現在のディレクトリを復元するようにする
-      ofDialog.RestoreDirectory = true;
-
-      // ダイアログを表示する
-      if (ofDialog.ShowDialog() == DialogResult.OK)
+      using (OpenFileDialog ofDialog = new OpenFileDialog())
       {
-        return ofDialog.FileName;
-      }
+        ofDialog.FileName = DefaultFile;
 
-      return "";
+        // 最初のフォルダを指定する
+        // 指定しない（空白）の時は、現在のディレクトリが表示される
+        ofDialog.InitialDirectory = "";
+
+        // 絞り込み条件ボタンを指定する
+        ofDialog.Filter = FilterString;
+
+        // タイトルを設定する
+        ofDialog.Title = "「" + TitileFile + "」のファイルを選択してください";
+
+        // ダイアログを閉じる前に現在のディレクトリを復元するようにする
+        ofDialog.RestoreDirectory = true;
+
+        // ダイアログを表示する
+        if (ofDialog.ShowDialog() == DialogResult.OK)
+        {
+          return ofDialog.FileName;
+        }
+
+        return "";
+      }
     }
   }
 }

@@ -1,7 +1,9 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Text;
+using System.Windows.Forms;
 using MynaAPI;
 using StaticClass;
 using Xunit;
@@ -75,6 +77,24 @@ namespace MynaTool.Tests
         public void Withdrawal_ChangesTheProcedureOnce()
         {
             AccessApplication acc = SignedIn();
+            // 確認画面を閉じるボタンで閉じた取下げは送信しない
+            DbAccess.ExecuteSQL("INSERT INTO 法人情報 (法人番号, 事業所連番, 法人名, 事業所名) VALUES('1234567890123', 1, '株式会社サンプル', '本社')");
+            DbAccess.ExecuteSQL("INSERT INTO 申請情報 (申請番号, 法人番号, 事業所連番, 受付状態, 受付番号) VALUES('20261201100000', '1234567890123', 1, 1, '12345678901234567890')");
+            using (ApplistForm form = new ApplistForm(acc))
+            {
+                typeof(ApplistForm).GetMethod("GetListApplications", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(form, new object[] { "20261201100000", "12345678901234567890" });
+                form.Show();
+                DataGridView grid = (DataGridView)typeof(ApplistForm).GetField("dgvApplist", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                grid.Rows[0].Selected = true;
+                EventHandler closeDialogs = (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != form).ToArray()) f.Close(); };
+                Application.Idle += closeDialogs;
+                typeof(ApplistForm).GetMethod("btnCancel_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
+                Application.Idle -= closeDialogs;
+            }
+            Assert.Equal(0, acc.ListApplications("12345678901234567890"));
+            Assert.Equal("002", acc.ResultListApplications.result._embedded.procedures[0].status_code);
+
             Assert.Equal(0, acc.CancelApplicationSet("03", "12345678901234567890", "950A010002015000", "重複して申請したため"));
             Assert.Equal(0, acc.ListApplications("12345678901234567890"));
             ListApplicationsProcedures procedure = acc.ResultListApplications.result._embedded.procedures[0];

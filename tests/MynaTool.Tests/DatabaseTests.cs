@@ -1,5 +1,7 @@
 using System;
 using System.Data;
+using System.Data.Common;
+using System.IO;
 using StaticClass;
 using Xunit;
 
@@ -22,6 +24,10 @@ namespace MynaTool.Tests
             Assert.Equal("1.0.0", ControlInfo.GetSystemSettings("システムバージョン"));
             Assert.Equal(0, DbAccess.GetAccountInfo("1"));
             Assert.Equal(-1, DbAccess.GetAccountInfo("存在しない"));
+
+            // 開けないデータベースはその理由の例外になる
+            DbAccess.DataBaseDIR = Path.Combine(WorkDir, "無い");
+            Assert.IsAssignableFrom<DbException>(Record.Exception(() => DbAccess.GetAccountInfo("1")));
         }
 
         [Fact]
