@@ -113,7 +113,7 @@ namespace StaticClass
         // サーバーのURL
         WebRequest webReq = WebRequest.Create(UpdateURL);
         webReq.Method = "POST";
-        webReq.ContentType = "applivation/json";
+        webReq.ContentType = "application/json";
 
         // 送信データ
         string reqstr = @"{""uid"":""" + UID + @""",""ver"":""" + Version + @"""}";
