@@ -229,11 +229,9 @@ namespace MynaAPI
 
     }
 
-    /// <summary>
-    /// Holds the only member of the class on the brace line. It binds like any other property.
-    /// </summary>
     public class ListApplicationSetsEmbedded
-    {   public ListApplicationSetsMessages[] messages { get; set; }
+    {
+        public ListApplicationSetsMessages[] messages { get; set; }
 
     }
 

@@ -334,7 +334,7 @@ namespace MynaTool
         private void dgvApplist_SelectionChanged(object sender, EventArgs e)
         {
             // This fires with no selection while the grid is being cleared or refilled.
-            if (dgvApplist.SelectedRows.Count == 0) return; ;
+            if (dgvApplist.SelectedRows.Count == 0) return;
             // Reselecting the application already shown does nothing. RefreshApplist clears
             // ApplicationNumber so that its reselection still reloads.
             if (Applist.Rows[dgvApplist.SelectedRows[0].Index]["申請番号"].ToString() == ApplicationNumber)
