@@ -75,19 +75,17 @@ namespace MynaTool
         /// </summary>
         public MessageForm()
         {
-            {
-                // The titles start as empty strings so that the Length checks in Load do not meet
-                // null. MessageList stays null, and Load handles that case.
-                this.InitializeComponent();
-                this.WindowTitle = "";
-                this.MessageTitle = "";
-                this.MessageDetail = "";
-                this.MessageBoxButtons = System.Windows.Forms.MessageBoxButtons.OK;
-                this.MessageBoxDefaultButton = System.Windows.Forms.MessageBoxDefaultButton.Button1;
-                VisibleAgreed = false;
-                VisibleRemarks = false;
-                VisibleSetCripboard = false;
-            }
+            // The titles start as empty strings so that the Length checks in Load do not meet
+            // null. MessageList stays null, and Load handles that case.
+            this.InitializeComponent();
+            this.WindowTitle = "";
+            this.MessageTitle = "";
+            this.MessageDetail = "";
+            this.MessageBoxButtons = System.Windows.Forms.MessageBoxButtons.OK;
+            this.MessageBoxDefaultButton = System.Windows.Forms.MessageBoxDefaultButton.Button1;
+            VisibleAgreed = false;
+            VisibleRemarks = false;
+            VisibleSetCripboard = false;
         }
 
         /// <summary>
@@ -95,153 +93,151 @@ namespace MynaTool
         /// </summary>
         private void ErrorForm_Load(object sender, EventArgs e)
         {
+            if (this.WindowTitle.Length > 0)
             {
-                if (this.WindowTitle.Length > 0)
-                {
-                    lblMsgTitle.Text = this.WindowTitle;
-                }
-                lblDetail1.Text = this.MessageTitle;
-                lblDetail2.Text = this.MessageDetail;
-                txtMsgLIst.Text = "";
-                if (this.MessageList != null)
-                {
-                    // Items are joined with CRLF and nothing follows the last one. For example,
-                    // {"a","b"} becomes "a\r\nb". A null or empty list leaves the box empty.
-                    for (int counter = 0; counter < this.MessageList.Length; counter++)
-                    {
-                        if (counter > 0)
-                        {
-                            txtMsgLIst.Text += "\r\n";
-                        }
-                        txtMsgLIst.Text += this.MessageList[counter];
-                    }
-                }
-
-                // y centres the buttons vertically in the panel: (63 - 37) / 2 = 13.
-                int x, y,w;
-                // ボタンパネルの垂直位置の計算
-                y = (pnlButton.Size.Height - btnButton1.Size.Height) / 2;
-                // ボタン表示の設定
-                switch (this.MessageBoxButtons)
-                {
-                    // Each visible button gets a DialogResult, so ShowDialog returns the value
-                    // that matches the button pressed.
-                    case System.Windows.Forms.MessageBoxButtons.OK:
-                        btnButton1.Text = "ＯＫ";
-                        btnButton1.DialogResult = System.Windows.Forms.DialogResult.OK;
-                        btnButton2.Visible = false;
-                        btnButton3.Visible = false;
-                        // ボタン１のの水平位置の計算
-                        x = (pnlButton.Size.Width - btnButton1.Size.Width) / 2;
-                        // ボタン１の表示位置を設定
-                        btnButton1.Location = new System.Drawing.Point(x, y);
-                        break;
-                    case System.Windows.Forms.MessageBoxButtons.OKCancel:
-                        btnButton1.Text = "ＯＫ";
-                        btnButton2.Text = "キャンセル";
-                        btnButton1.DialogResult = System.Windows.Forms.DialogResult.OK;
-                        btnButton2.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-                        btnButton3.Visible = false;
-                        // ボタン１、２の間隔の計算
-                        w = (pnlButton.Size.Width - (btnButton1.Size.Width * 2)) / 3;
-                        // 水平位置の初期化
-                        x = w;
-                        // ボタン１の表示位置を計算
-                        btnButton1.Location = new System.Drawing.Point(x, y);
-                        x += btnButton1.Size.Width + w;
-                        // ボタン２の表示位置を計算
-                        btnButton2.Location = new System.Drawing.Point(x, y);
-                        break;
-                    case System.Windows.Forms.MessageBoxButtons.YesNo:
-                        btnButton1.Text = "はい";
-                        btnButton2.Text = "いいえ";
-                        btnButton1.DialogResult = System.Windows.Forms.DialogResult.Yes;
-                        btnButton2.DialogResult = System.Windows.Forms.DialogResult.No;
-                        btnButton3.Visible = false;
-                        // ボタン１、２の間隔の計算
-                        w = (pnlButton.Size.Width - (btnButton1.Size.Width * 2)) / 3;
-                        // 水平位置の初期化
-                        x = w;
-                        // ボタン１の表示位置を計算
-                        btnButton1.Location = new System.Drawing.Point(x, y);
-                        x += btnButton1.Size.Width + w;
-                        // ボタン２の表示位置を計算
-                        btnButton2.Location = new System.Drawing.Point(x, y);
-                        break;
-                    case System.Windows.Forms.MessageBoxButtons.RetryCancel:
-                        btnButton1.Text = "再実行";
-                        btnButton2.Text = "キャンセル";
-                        btnButton1.DialogResult = System.Windows.Forms.DialogResult.Retry;
-                        btnButton2.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-                        btnButton3.Visible = false;
-                        // ボタン１、２の間隔の計算
-                        w = (pnlButton.Size.Width - (btnButton1.Size.Width * 2)) / 3;
-                        // 水平位置の初期化
-                        x = w;
-                        // ボタン１の表示位置を計算
-                        btnButton1.Location = new System.Drawing.Point(x, y);
-                        x += btnButton1.Size.Width + w;
-                        // ボタン２の表示位置を計算
-                        btnButton2.Location = new System.Drawing.Point(x, y);
-                        break;
-                    case System.Windows.Forms.MessageBoxButtons.YesNoCancel:
-                        btnButton1.Text = "はい";
-                        btnButton2.Text = "いいえ";
-                        btnButton3.Text = "キャンセル";
-                        btnButton1.DialogResult = System.Windows.Forms.DialogResult.Yes;
-                        btnButton2.DialogResult = System.Windows.Forms.DialogResult.No;
-                        btnButton3.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-                        // ボタン１、２、３の間隔の計算
-                        w = (pnlButton.Size.Width - (btnButton1.Size.Width * 3)) / 4;
-                        // 水平位置の初期化
-                        x = w;
-                        // ボタン１の表示位置を計算
-                        btnButton1.Location = new System.Drawing.Point(x, y);
-                        x += btnButton1.Size.Width + w;
-                        // ボタン２の表示位置を計算
-                        btnButton2.Location = new System.Drawing.Point(x, y);
-                        x += btnButton1.Size.Width + w;
-                        // ボタン３の表示位置を計算
-                        btnButton3.Location = new System.Drawing.Point(x, y);
-                        break;
-                    case System.Windows.Forms.MessageBoxButtons.AbortRetryIgnore:
-                        btnButton1.Text = "終了";
-                        btnButton2.Text = "再実行";
-                        btnButton3.Text = "無視";
-                        btnButton1.DialogResult = System.Windows.Forms.DialogResult.Abort;
-                        btnButton2.DialogResult = System.Windows.Forms.DialogResult.Retry;
-                        btnButton3.DialogResult = System.Windows.Forms.DialogResult.Ignore;
-                        // ボタン１、２、３の間隔の計算
-                        w = (pnlButton.Size.Width - (btnButton1.Size.Width * 3)) / 4;
-                        // 水平位置の初期化
-                        x = w;
-                        // ボタン１の表示位置を計算
-                        btnButton1.Location = new System.Drawing.Point(x, y);
-                        x += btnButton1.Size.Width + w;
-                        // ボタン２の表示位置を計算
-                        btnButton2.Location = new System.Drawing.Point(x, y);
-                        x += btnButton1.Size.Width + w;
-                        // ボタン３の表示位置を計算
-                        btnButton3.Location = new System.Drawing.Point(x, y);
-                        break;
-                }
-
-                chkAgreed.Visible = VisibleAgreed;
-                txtRemarks.Visible = VisibleRemarks;
-                if (VisibleRemarks)
-                {
-                    // Without the consent box, the remarks box moves into its place and spans the
-                    // panel width of 567.
-                    if (!VisibleAgreed)
-                    {
-                        txtRemarks.Location = chkAgreed.Location;
-                        txtRemarks.Width = this.pnlButton.Width;
-                    }
-                    txtRemarks.WatermarkText = WatermarkRemarks;
-                }
-                txtRemarks.Text = "";
-                this.btnCripboard.Visible = VisibleSetCripboard;
+                lblMsgTitle.Text = this.WindowTitle;
             }
+            lblDetail1.Text = this.MessageTitle;
+            lblDetail2.Text = this.MessageDetail;
+            txtMsgLIst.Text = "";
+            if (this.MessageList != null)
+            {
+                // Items are joined with CRLF and nothing follows the last one. For example,
+                // {"a","b"} becomes "a\r\nb". A null or empty list leaves the box empty.
+                for (int counter = 0; counter < this.MessageList.Length; counter++)
+                {
+                    if (counter > 0)
+                    {
+                        txtMsgLIst.Text += "\r\n";
+                    }
+                    txtMsgLIst.Text += this.MessageList[counter];
+                }
+            }
+
+            // y centres the buttons vertically in the panel: (63 - 37) / 2 = 13.
+            int x, y,w;
+            // ボタンパネルの垂直位置の計算
+            y = (pnlButton.Size.Height - btnButton1.Size.Height) / 2;
+            // ボタン表示の設定
+            switch (this.MessageBoxButtons)
+            {
+                // Each visible button gets a DialogResult, so ShowDialog returns the value
+                // that matches the button pressed.
+                case System.Windows.Forms.MessageBoxButtons.OK:
+                    btnButton1.Text = "ＯＫ";
+                    btnButton1.DialogResult = System.Windows.Forms.DialogResult.OK;
+                    btnButton2.Visible = false;
+                    btnButton3.Visible = false;
+                    // ボタン１のの水平位置の計算
+                    x = (pnlButton.Size.Width - btnButton1.Size.Width) / 2;
+                    // ボタン１の表示位置を設定
+                    btnButton1.Location = new System.Drawing.Point(x, y);
+                    break;
+                case System.Windows.Forms.MessageBoxButtons.OKCancel:
+                    btnButton1.Text = "ＯＫ";
+                    btnButton2.Text = "キャンセル";
+                    btnButton1.DialogResult = System.Windows.Forms.DialogResult.OK;
+                    btnButton2.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+                    btnButton3.Visible = false;
+                    // ボタン１、２の間隔の計算
+                    w = (pnlButton.Size.Width - (btnButton1.Size.Width * 2)) / 3;
+                    // 水平位置の初期化
+                    x = w;
+                    // ボタン１の表示位置を計算
+                    btnButton1.Location = new System.Drawing.Point(x, y);
+                    x += btnButton1.Size.Width + w;
+                    // ボタン２の表示位置を計算
+                    btnButton2.Location = new System.Drawing.Point(x, y);
+                    break;
+                case System.Windows.Forms.MessageBoxButtons.YesNo:
+                    btnButton1.Text = "はい";
+                    btnButton2.Text = "いいえ";
+                    btnButton1.DialogResult = System.Windows.Forms.DialogResult.Yes;
+                    btnButton2.DialogResult = System.Windows.Forms.DialogResult.No;
+                    btnButton3.Visible = false;
+                    // ボタン１、２の間隔の計算
+                    w = (pnlButton.Size.Width - (btnButton1.Size.Width * 2)) / 3;
+                    // 水平位置の初期化
+                    x = w;
+                    // ボタン１の表示位置を計算
+                    btnButton1.Location = new System.Drawing.Point(x, y);
+                    x += btnButton1.Size.Width + w;
+                    // ボタン２の表示位置を計算
+                    btnButton2.Location = new System.Drawing.Point(x, y);
+                    break;
+                case System.Windows.Forms.MessageBoxButtons.RetryCancel:
+                    btnButton1.Text = "再実行";
+                    btnButton2.Text = "キャンセル";
+                    btnButton1.DialogResult = System.Windows.Forms.DialogResult.Retry;
+                    btnButton2.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+                    btnButton3.Visible = false;
+                    // ボタン１、２の間隔の計算
+                    w = (pnlButton.Size.Width - (btnButton1.Size.Width * 2)) / 3;
+                    // 水平位置の初期化
+                    x = w;
+                    // ボタン１の表示位置を計算
+                    btnButton1.Location = new System.Drawing.Point(x, y);
+                    x += btnButton1.Size.Width + w;
+                    // ボタン２の表示位置を計算
+                    btnButton2.Location = new System.Drawing.Point(x, y);
+                    break;
+                case System.Windows.Forms.MessageBoxButtons.YesNoCancel:
+                    btnButton1.Text = "はい";
+                    btnButton2.Text = "いいえ";
+                    btnButton3.Text = "キャンセル";
+                    btnButton1.DialogResult = System.Windows.Forms.DialogResult.Yes;
+                    btnButton2.DialogResult = System.Windows.Forms.DialogResult.No;
+                    btnButton3.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+                    // ボタン１、２、３の間隔の計算
+                    w = (pnlButton.Size.Width - (btnButton1.Size.Width * 3)) / 4;
+                    // 水平位置の初期化
+                    x = w;
+                    // ボタン１の表示位置を計算
+                    btnButton1.Location = new System.Drawing.Point(x, y);
+                    x += btnButton1.Size.Width + w;
+                    // ボタン２の表示位置を計算
+                    btnButton2.Location = new System.Drawing.Point(x, y);
+                    x += btnButton1.Size.Width + w;
+                    // ボタン３の表示位置を計算
+                    btnButton3.Location = new System.Drawing.Point(x, y);
+                    break;
+                case System.Windows.Forms.MessageBoxButtons.AbortRetryIgnore:
+                    btnButton1.Text = "終了";
+                    btnButton2.Text = "再実行";
+                    btnButton3.Text = "無視";
+                    btnButton1.DialogResult = System.Windows.Forms.DialogResult.Abort;
+                    btnButton2.DialogResult = System.Windows.Forms.DialogResult.Retry;
+                    btnButton3.DialogResult = System.Windows.Forms.DialogResult.Ignore;
+                    // ボタン１、２、３の間隔の計算
+                    w = (pnlButton.Size.Width - (btnButton1.Size.Width * 3)) / 4;
+                    // 水平位置の初期化
+                    x = w;
+                    // ボタン１の表示位置を計算
+                    btnButton1.Location = new System.Drawing.Point(x, y);
+                    x += btnButton1.Size.Width + w;
+                    // ボタン２の表示位置を計算
+                    btnButton2.Location = new System.Drawing.Point(x, y);
+                    x += btnButton1.Size.Width + w;
+                    // ボタン３の表示位置を計算
+                    btnButton3.Location = new System.Drawing.Point(x, y);
+                    break;
+            }
+
+            chkAgreed.Visible = VisibleAgreed;
+            txtRemarks.Visible = VisibleRemarks;
+            if (VisibleRemarks)
+            {
+                // Without the consent box, the remarks box moves into its place and spans the
+                // panel width of 567.
+                if (!VisibleAgreed)
+                {
+                    txtRemarks.Location = chkAgreed.Location;
+                    txtRemarks.Width = this.pnlButton.Width;
+                }
+                txtRemarks.WatermarkText = WatermarkRemarks;
+            }
+            txtRemarks.Text = "";
+            this.btnCripboard.Visible = VisibleSetCripboard;
         }
 
         private void MessageForm_Shown(object sender, EventArgs e)
